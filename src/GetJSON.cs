@@ -37,7 +37,7 @@ public class GetJSON : MonoBehaviour {
 	private SimpleJSON.JSONNode myJSON;
 	private SimpleJSON.JSONNode redesJSON;
 
-	private string URL_BASE = "https://publi-server.example/publi/";
+	public string URL_BASE = "https://publi-server.example/publi/";
 
 	public static GetJSON instance;
 
@@ -93,6 +93,7 @@ public class GetJSON : MonoBehaviour {
 			if (myJSON != null) {
 				numBanners = myJSON ["numBanners"].AsInt;
 				numInters = myJSON ["numInters"].AsInt;
+				numRedes = redesJSON ["numRedes"].AsInt;
 
 				for (int i = 0; i < 5; i++) {
 					Debug.Log ("Es este el null?");

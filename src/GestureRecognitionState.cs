@@ -1,0 +1,8 @@
+public enum GestureRecognitionState
+{
+	Ready,
+	Started,
+	InProgress,
+	Failed,
+	Ended
+}
