@@ -41,7 +41,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>()
 		{
-			return gameObject.GetComponent<T>();
+			return gameObject.GetComponents<T>().FirstOrDefault();
 		}
 
 		public T[] GetComponents<T>()
@@ -106,11 +106,6 @@ namespace UnityEngine
 				script.Call( "Awake" );
 			}
 			return component;
-		}
-
-		public T GetComponent<T>()
-		{
-			return GetComponents<T>().FirstOrDefault();
 		}
 
 		public T[] GetComponents<T>()
