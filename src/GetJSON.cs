@@ -90,7 +90,7 @@ public class GetJSON : MonoBehaviour {
 			yield return www;
 			myJSON = JSON.Parse(www.text);
 
-			if (myJSON != null) {
+			if (myJSON != null && redesJSON != null) {
 				numBanners = myJSON ["numBanners"].AsInt;
 				numInters = myJSON ["numInters"].AsInt;
 				numRedes = redesJSON ["numRedes"].AsInt;
