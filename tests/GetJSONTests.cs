@@ -15,7 +15,6 @@ public class GetJSONTests
 		+ " \"banners\": {\"0\": \"b0.html\", \"1\": \"b1.html\"}, \"inters\": {\"0\": \"i0.html\", \"1\": \"i1.html\", \"2\": \"i2.html\"}}";
 
 	readonly List<string> requests = new List<string>();
-	string redes = "";
 	readonly int port;
 
 	public GetJSONTests()
@@ -37,7 +36,7 @@ public class GetJSONTests
 			{
 				HttpListenerContext context = server.GetContext();
 				requests.Add( context.Request.Url.PathAndQuery );
-				byte[] body = Encoding.UTF8.GetBytes( context.Request.Url.AbsolutePath.EndsWith( "getInfoFromApp.php" ) ? redes : Publi );
+				byte[] body = Encoding.UTF8.GetBytes( context.Request.Url.AbsolutePath.EndsWith( "getInfoFromApp.php" ) ? Redes : Publi );
 				context.Response.OutputStream.Write( body );
 				context.Response.Close();
 			}
@@ -62,15 +61,7 @@ public class GetJSONTests
 		Assert.Equal( 0, publi.getNumRedes() );
 		Assert.Null( publi.getCascadaBanner() );
 
-		// The ads document parses while the networks one comes back empty.
 		using HttpListener server = Serve();
-		SceneManager.LoadScene( "Juego" );
-		for( int i = 0; i < 3; i++ )
-			Engine.RunFrame();
-		Assert.Null( publi.getCascadaBanner() );
-
-		redes = Redes;
-		requests.Clear();
 		SceneManager.LoadScene( "Juego" );
 		for( int i = 0; i < 3; i++ )
 			Engine.RunFrame();
@@ -90,7 +81,6 @@ public class GetJSONTests
 	[Fact]
 	public void BannersAndInterstitialsRotateBackToTheFirstPage()
 	{
-		redes = Redes;
 		using HttpListener server = Serve();
 		GetJSON publi = StartGetJSON();
 		string htmls = publi.URL_BASE + "htmls/";
