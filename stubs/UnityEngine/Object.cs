@@ -116,8 +116,7 @@ namespace UnityEngine
 		public void SendMessage( string methodName, object value, SendMessageOptions options )
 		{
 			foreach( MonoBehaviour script in GetComponents<MonoBehaviour>() )
-				if( script.Find( methodName ) != null )
-					script.Call( methodName, value );
+				script.Call( methodName, value );
 		}
 	}
 
