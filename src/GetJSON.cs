@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SimpleJSON;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.SceneManagement;
 using System;
 using UnityEngine.Networking;
 
