@@ -110,7 +110,7 @@ public class GetJSON : MonoBehaviour {
 				cascadaBanner = new int[numBanners];
 
 				// "1:3:2" parses to {1,3,2}; a non-numeric piece throws.
-				var split = cascadaBannerSTR.Split (new char[] { ':', ':' });
+				var split = cascadaBannerSTR.Split (':');
 				int j = 0;
 				foreach (string st in split) {
 
@@ -121,7 +121,7 @@ public class GetJSON : MonoBehaviour {
 
 				cascadaInter = new int[numInters];
 
-				split = cascadaInterSTR.Split (new char[] { ':', ':' });
+				split = cascadaInterSTR.Split (':');
 
 				j = 0;
 				foreach (string st in split) {
