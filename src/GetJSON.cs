@@ -98,11 +98,11 @@ public class GetJSON : MonoBehaviour {
 					Debug.Log ("Es este el null?");
 					// Only the fifth entry of each cascade string survives the loop, since each
 					// pass overwrites it.
-					redes [i] = (string)redesJSON ["redes"] [i.ToString ()];
+					redes [i] = redesJSON ["redes"] [i.ToString ()];
 
 					Debug.Log ("No, no es este.");
-					cascadaBannerSTR = (string)myJSON ["cascadaBanner"] [i.ToString ()];
-					cascadaInterSTR = (string)myJSON ["cascadaInter"] [i.ToString ()];
+					cascadaBannerSTR = myJSON ["cascadaBanner"] [i.ToString ()];
+					cascadaInterSTR = myJSON ["cascadaInter"] [i.ToString ()];
 				}
 
 				// Assumes the parsed cascade holds at most numBanners values, or the index
@@ -139,7 +139,7 @@ public class GetJSON : MonoBehaviour {
 	public string getInterstitial()
 	{
 
-		string result = (string)myJSON ["inters"] [interActual.ToString()];
+		string result = myJSON ["inters"] [interActual.ToString()];
 
 		// Wraps to zero after the last page: with numInters 3 the indexes run 0,1,2,0.
 		interActual++;
@@ -160,7 +160,7 @@ public class GetJSON : MonoBehaviour {
 	public string getBanner()
 	{
 
-        string result = (string)myJSON ["banners"] [bannerActual.ToString()];
+        string result = myJSON ["banners"] [bannerActual.ToString()];
 
 		bannerActual++;
 
