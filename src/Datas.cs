@@ -16,11 +16,7 @@ public class Datas : Singleton<Datas> {
 
 		datas = Resources.Load<TextAsset>("datas/datas");
 
-		string[] sections = new string[0];
-
-		sections = datas.text.Split('\n');
-
-		return sections;
+		return datas.text.Split('\n');
 
 	}
 	
